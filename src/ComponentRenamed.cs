@@ -1,0 +1,12 @@
+/*
+ * Reports that a document moved from OldUri to NewUri, with its full content and language id.
+ */
+namespace LanguageServerProxy.Messages;
+
+public sealed class ComponentRenamed : ILanguageServerMessage
+{
+	public required string OldUri { get; init; }
+	public required string NewUri { get; init; }
+	public required string Content { get; init; }
+	public required string LanguageId { get; init; }
+}

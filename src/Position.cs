@@ -1,0 +1,16 @@
+/*
+ * Immutable pair of line and character that marks one point in a document.
+ */
+namespace LanguageServerProxy.Messages;
+
+public readonly struct Position
+{
+	public uint Line { get; }
+	public uint Character { get; }
+
+    public Position(uint line, uint character)
+    {
+		Line = line;
+		Character = character;
+    }
+}

@@ -1,0 +1,16 @@
+/*
+ * Reply payload for highlight commands: the semantic tokens to repaint.
+ */
+using System.Collections.Immutable;
+
+namespace LanguageServerProxy.Messages;
+
+public struct RedrawHighlight
+{
+	public ImmutableArray<SemanticToken> Tokens { get; }
+
+    public RedrawHighlight(ImmutableArray<SemanticToken> tokens)
+    {
+		Tokens = tokens;
+    }
+}

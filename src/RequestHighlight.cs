@@ -1,0 +1,11 @@
+/*
+ * Asks for the identified document's tokens; OnSuccess receives them as a RedrawHighlight.
+ */
+using System.Collections.Immutable;
+
+namespace LanguageServerProxy.Messages;
+
+public sealed class RequestHighlight : Command<RedrawHighlight>, ILanguageServerMessage
+{
+	public DocumentIdentifier Identifier { get; init; }
+}

@@ -1,0 +1,19 @@
+/*
+ * Sends a document's new content; the reply is fresh highlighting, delivered to OnSuccess as a
+ * RedrawHighlight.
+ */
+using System;
+using System.Collections.Immutable;
+using LanguageServerProxy.Messages.Completion;
+
+namespace LanguageServerProxy.Messages;
+
+/// <summary>
+/// see <see cref="ChangeDocumentCommand"/>
+/// </summary>
+[Obsolete("see " + nameof(ChangeDocumentCommand))]
+public sealed class SourceCodeChangedV2 : Command<RedrawHighlight>, ILanguageServerMessage
+{
+	public string Content { get; init; }
+	public DocumentIdentifier Identifier { get; init; }
+}
