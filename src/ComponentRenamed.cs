@@ -3,6 +3,10 @@
  */
 namespace LanguageServerProxy.Messages;
 
+/// <summary>
+/// Carries both the old and new URI plus the full content, so the server can move the document
+/// without a separate open.
+/// </summary>
 public sealed class ComponentRenamed : ILanguageServerMessage
 {
 	public required string OldUri { get; init; }

@@ -1,8 +1,9 @@
 /*
- * Empty base type; each message holds one of its subclasses to name its target document.
+ * Empty base type; each message holds it, by default, or one of its subclasses to name its target
+ * document.
  */
 namespace LanguageServerProxy.Messages;
 
-public abstract class DocumentIdentifier
+public class DocumentIdentifier
 {
 }

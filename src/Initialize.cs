@@ -8,13 +8,26 @@ using System.Threading.Tasks;
 
 namespace LanguageServerProxy.Messages;
 
+/// <summary>
+/// Initialize message; the server reports the token types and modifiers it settled on through
+/// OnInitialized.
+/// </summary>
 public class Initialize : ILanguageServerMessage
 {
-	public string StFilesRootPath { get; }
+	/// <summary>Нуллабельный для обратной совместимости с агентами ротора</summary>
+	public string? StFilesRootPath { get; }
+	/// <summary>
+	/// Token type names sent to the server; the indexes in SemanticToken.TokenType refer to this
+	/// kind of list.
+	/// </summary>
 	public ImmutableArray<string> TokenTypes { get; }
-	public Func<(ImmutableArray<string>, ImmutableArray<string>), Task> OnInitialized { get; }
+	/// <summary>
+	/// Called once initialization completes, with the token types and modifiers to use when
+	/// decoding highlight tokens.
+	/// </summary>
+	public Func<(ImmutableArray<string> TokenTypes, ImmutableArray<string> TokenModifiers), Task> OnInitialized { get; }
 
-	public Initialize(string stFilesRootPath, ImmutableArray<string> tokenTypes, Func<(ImmutableArray<string>, ImmutableArray<string>), Task> onInitialized)
+	public Initialize(string? stFilesRootPath, ImmutableArray<string> tokenTypes, Func<(ImmutableArray<string> TokenTypes, ImmutableArray<string> TokenModifiers), Task> onInitialized)
 	{
 		StFilesRootPath = stFilesRootPath;
 		TokenTypes = tokenTypes;

@@ -6,10 +6,14 @@ using System.Text.Json.Serialization;
 
 namespace LanguageServerProxy.Messages;
 
+/// <summary>
+/// JSON-RPC notification; it has no id, so no response is expected.
+/// </summary>
 public class NotificationMessage : ILanguageServerMessage
 {
 	/// <summary>
 	/// JsonInclude is what makes the serializer write these internal members.
+	/// Always serialized as "2.0"; JSON-RPC peers reject messages without this version field.
 	/// </summary>
 	[JsonInclude]
 	[JsonPropertyName("jsonrpc")]

@@ -3,6 +3,9 @@
  */
 namespace LanguageServerProxy.Messages;
 
+/// <summary>
+/// Zero-based line and character, as unsigned values, so negative positions cannot be expressed.
+/// </summary>
 public readonly struct Position
 {
 	public uint Line { get; }

@@ -1,6 +1,6 @@
 namespace LanguageServerProxy.Messages;
 
-public sealed class ProgramClosedV2 : ILanguageServerMessage
+public sealed partial class ProgramClosedV2 : ILanguageServerMessage
 {
     /// <summary>
     /// The fileName argument is ignored; only the uri identifies the closed document.
@@ -10,14 +10,4 @@ public sealed class ProgramClosedV2 : ILanguageServerMessage
     {
         Uri = uri;
     }
-
-    public ProgramClosedV2(string uri)
-    {
-        Uri = uri;
-    }
-
-    /// <summary>
-    /// Must match the Uri the document was opened with, or the server cannot find it.
-    /// </summary>
-    public string Uri { get; }
 }

@@ -1,8 +1,9 @@
 /*
  * Closing notice for a document: Identifier names it, and the string Uri is set only by the uri
- * constructor.
+ * constructors.
  */
 using System;
+using LanguageServerProxy.Messages.Commands;
 
 namespace LanguageServerProxy.Messages;
 
@@ -10,8 +11,11 @@ namespace LanguageServerProxy.Messages;
 /// see <see cref="CloseDocumentCommand"/>
 /// </summary>
 [Obsolete("see " + nameof(CloseDocumentCommand))]
-public sealed class ProgramClosedV2 : ILanguageServerMessage
+public sealed partial class ProgramClosedV2 : ILanguageServerMessage
 {
+	/// <summary>
+	/// Must match the Uri the document was opened with, or the server cannot find it.
+	/// </summary>
 	[Obsolete("Следует использовать " + nameof(Identifier))]
 	public string Uri { get; init; }
 	public DocumentIdentifier Identifier { get; init; }

@@ -4,6 +4,7 @@
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
+using LanguageServerProxy.Messages.Commands;
 
 namespace LanguageServerProxy.Messages;
 
@@ -11,12 +12,18 @@ namespace LanguageServerProxy.Messages;
 /// see <see cref="OpenDocumentCommand"/>
 /// </summary>
 [Obsolete("see " + nameof(OpenDocumentCommand))]
-public sealed class ProgramOpenedV2 : ILanguageServerMessage
+public sealed partial class ProgramOpenedV2 : ILanguageServerMessage
 {
+	/// <summary>
+	/// The full document text is sent, not a delta.
+	/// </summary>
 	public string Content { get; init; }
 	[Obsolete("Следует использовать " + nameof(Identifier))]
 	public string Uri { get; init; }
 	public DocumentIdentifier Identifier { get; init; }
+	/// <summary>
+	/// Language identifier the server uses to choose how to parse the content.
+	/// </summary>
 	public string LanguageId { get; init; }
 
 	/// <summary>

@@ -3,6 +3,9 @@
  */
 namespace LanguageServerProxy.Messages;
 
+/// <summary>
+/// Start and End are not checked, so a Start after End is accepted as is.
+/// </summary>
 public readonly struct Range
 {
 	public Position Start { get; }

@@ -5,6 +5,9 @@ using System.Collections.Immutable;
 
 namespace LanguageServerProxy.Messages;
 
+/// <summary>
+/// Carries the whole token set for a document, replacing earlier highlighting.
+/// </summary>
 public struct RedrawHighlight
 {
 	public ImmutableArray<SemanticToken> Tokens { get; }

@@ -4,6 +4,7 @@
  * Command base.
  */
 using LanguageServerProxy.Messages.Completion;
+using LanguageServerProxy.Messages.Requests;
 using System;
 using System.Collections.Immutable;
 using System.Threading.Tasks;
@@ -11,13 +12,20 @@ using System.Threading.Tasks;
 namespace LanguageServerProxy.Messages;
 
 /// <summary>
-/// see <see cref="RequestCompletionListCommand"/>
+/// see <see cref="CompletionListRequest"/>
 /// </summary>
-[Obsolete("see " + nameof(RequestCompletionListCommand))]
-public sealed class RequestCompletionListV2 : ILanguageServerMessage
+[Obsolete("see " + nameof(CompletionListRequest))]
+public sealed partial class RequestCompletionListV2 : ILanguageServerMessage
 {
+	/// <summary>
+	/// Offset and LineNumber locate the caret; the server uses them to compute completions at that
+	/// point.
+	/// </summary>
 	public uint Offset { get; init; }
 	public uint LineNumber { get; init; }
+	/// <summary>
+	/// Lets the server tell trigger characters, such as a dot, from ordinary typing.
+	/// </summary>
 	public char LastCharacterBeforeCaret { get; init; }
 	[Obsolete("Следует использовать " + nameof(Identifier))]
 	public string Uri { get; init; }
@@ -26,6 +34,7 @@ public sealed class RequestCompletionListV2 : ILanguageServerMessage
 	/// <summary>
 	/// Receives the completion items; it is the only reply path, since this type declares no
 	/// failure callback.
+	/// Invoked with the completion items; an empty array means nothing to offer.
 	/// </summary>
 	public Func<ImmutableArray<CompletionItem>, Task> OnCompletionReceived { get; init; }
 

@@ -5,9 +5,9 @@ namespace LanguageServerProxy.Messages;
 /// <summary>
 /// Sender is the agent that should receive the resulting highlight.
 /// </summary>
-public sealed class RequestHighlight : ILanguageServerMessage
+public sealed partial class RequestHighlight : ILanguageServerMessage
 {
-    public required string Uri { get; init; }
+    public string Uri { get; init; }
 
-    public required IAgent Sender { get; init; } 
+    public IAgent Sender { get; init; } 
 }

@@ -5,7 +5,7 @@ using System.Collections.Immutable;
 
 namespace LanguageServerProxy.Messages;
 
-public sealed class RequestHighlight : Command<RedrawHighlight>, ILanguageServerMessage
+public sealed partial class RequestHighlight : Command<RedrawHighlight>, ILanguageServerMessage
 {
 	public DocumentIdentifier Identifier { get; init; }
 }

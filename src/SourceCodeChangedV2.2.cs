@@ -2,7 +2,7 @@ using AgentModel.Contract;
 
 namespace LanguageServerProxy.Messages;
 
-public sealed class SourceCodeChangedV2 : ILanguageServerMessage
+public sealed partial class SourceCodeChangedV2 : ILanguageServerMessage
 {
     /// <summary>
     /// The filename argument is ignored.
@@ -49,8 +49,6 @@ public sealed class SourceCodeChangedV2 : ILanguageServerMessage
     /// Preferred form: set Content, Uri and SenderV2 through initializers.
     /// </summary>
     public SourceCodeChangedV2() { }
-
-    public string Content { get; init; }
 
     public string Uri { get; init; }
     

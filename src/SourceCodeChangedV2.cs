@@ -4,6 +4,7 @@
  */
 using System;
 using System.Collections.Immutable;
+using LanguageServerProxy.Messages.Commands;
 using LanguageServerProxy.Messages.Completion;
 
 namespace LanguageServerProxy.Messages;
@@ -12,7 +13,7 @@ namespace LanguageServerProxy.Messages;
 /// see <see cref="ChangeDocumentCommand"/>
 /// </summary>
 [Obsolete("see " + nameof(ChangeDocumentCommand))]
-public sealed class SourceCodeChangedV2 : Command<RedrawHighlight>, ILanguageServerMessage
+public sealed partial class SourceCodeChangedV2 : Command<RedrawHighlight>, ILanguageServerMessage
 {
 	public string Content { get; init; }
 	public DocumentIdentifier Identifier { get; init; }

@@ -15,6 +15,7 @@ public sealed class StopV2 : Stop
 
 	public StopV2(Func<Task> onStopped)
 	{
+		// OnStopped signals to the sender that shutdown finished.
 		OnStopped = onStopped;
 	}
 }

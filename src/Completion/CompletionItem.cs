@@ -13,6 +13,8 @@ namespace LanguageServerProxy.Messages.Completion
 {
     /// <summary>
     /// Completion Item, из которого формируется список элементов автоподстановки
+    /// Mirrors an LSP completion item; optional fields are nullable so "not sent" differs from false or
+    /// empty.
     /// </summary>
     /// <param name="Label">Текст, помещаемый в список автоподстановки.</param>
     /// <param name="LabelDetail">(опционально) Текст, добавляемый справа от основного</param>
@@ -32,6 +34,7 @@ namespace LanguageServerProxy.Messages.Completion
     /// <param name="FilterText">(опционально) Строка, по которой будет идти фильтрация, имеет вес выше <see cref="SortText"/>, чем <see cref="Label"/></param>
     /// <param name="TextEditV2">Если установлено, будет редактироваться текст вместо отображаемого в <see cref="Label"/>. Диапазон вместо позиций.</param>
     /// <param name="AdditionalTextEditsV2">При вставке или редактировании дополнительные элементы будут отредактированы вместе. Диапазоны вместо позиций</param>   
+    /// <param name="imageSource">Имя файла источника изображения.</param>
     public class CompletionItem(
         string label, 
         string? labelDetail,
@@ -56,6 +59,7 @@ namespace LanguageServerProxy.Messages.Completion
     {
         /// <summary>
         /// Перегрузка без <see cref="ImageSource"/>
+        /// Leaves ImageSource null; prefer the overload taking imageSource.
         /// </summary>
         [Obsolete]
         public CompletionItem(
@@ -88,6 +92,8 @@ namespace LanguageServerProxy.Messages.Completion
         }
         /// <summary>
         /// Перегрузка без <see cref="TextEditV2"/>, <see cref="AdditionalTextEditsV2"/> и <see cref="ImageSource"/>
+        /// Leaves TextEditV2, AdditionalTextEditsV2 and ImageSource unset; use the constructor taking
+        /// imageSource.
         /// </summary>
         [Obsolete]
         public CompletionItem(
@@ -118,6 +124,7 @@ namespace LanguageServerProxy.Messages.Completion
             
         }
 
+        // На стороне Agent-а к каждому такого рода Field-у будет применен DisplayText=Label
         /// <summary>
         /// Текст, помещаемый в список автоподстановки.
         /// </summary>
@@ -136,11 +143,15 @@ namespace LanguageServerProxy.Messages.Completion
         /// <summary>
         /// Ссылка на изображение которое должно быть показано в подсказках
         /// </summary>
+        /// <remarks>Имя PNG-файла с точно определенным размером 40x40, для которого хэндлер конечного агента мог бы определить DataTemplate
+        /// с соответствующей ImageSource-прокладкой, например ukStructVariant.png.
+        /// </remarks>
         public string? ImageSource { get; } = imageSource;
         
         /// <summary>
         /// Тип элемента, используемый только для определения конкретного изображения, больше не поддерживается. Следует сразу использовать передачу
         /// <seealso cref="ImageSource"/>
+        /// Kept only so older agents still get an icon hint; newer ones read ImageSource.
         /// </summary>        
         [Obsolete("Тип элемента, используемый только для определения конкретного изображения, больше не поддерживается. Следует сразу использовать передачу ImageSource")]
         public CompletionItemKind? Kind { get; } = kind;
@@ -168,6 +179,7 @@ namespace LanguageServerProxy.Messages.Completion
         /// <summary>
         /// Вставляемый текст. Если не указан - вместо него используется <see cref="Label"/>
         /// </summary>
+        /// <remarks>Используется SetValueAtCaret</remarks>
         public string? InsertText { get; } = insertText;
 
         /// <summary>
@@ -182,12 +194,14 @@ namespace LanguageServerProxy.Messages.Completion
 
         /// <summary>
         /// Если установлено, будет редактироваться текст вместо отображаемого в <see cref="Label"/>
+        /// Superseded by TextEditV2, which carries full ranges.
         /// </summary>
         [Obsolete("Следует использовать ")]
         public TextEdit? TextEdit { get; } = textEdit;
         
         /// <summary>
         /// Если установлено, будет редактироваться текст вместо отображаемого в <see cref="Label"/>. Диапазон вместо позиций.
+        /// When set, the edit range takes precedence over inserting InsertText at the caret.
         /// </summary>
         public TextEditV2? TextEditV2 { get; } = textEditV2;
 
@@ -199,21 +213,32 @@ namespace LanguageServerProxy.Messages.Completion
         
         /// <summary>
         /// При вставке или редактировании дополнительные элементы будут отредактированы вместе. Диапазоны вместо позиций
+        /// Extra edits applied with the main one, for example to add declarations elsewhere; they must
+        /// not overlap it.
         /// </summary>
         public ImmutableArray<TextEditV2>? AdditionalTextEditsV2 { get; } = additionalTextEditsV2;
 
         /// <summary>
         /// Если установлено, это символы, при вызове которых текст примется (например скобки при вставке функции), если он выделен
+        /// An optional set of characters that when pressed while this completion is active will accept it first and
+        /// then type that character. <b>Note</b> that all commit characters should have `length=1` and that superfluous
+        /// characters will be ignored.
         /// </summary>
         public ImmutableArray<string>? CommitCharacters { get; } = commitCharacters;
 
         /// <summary>
+        /// Ключ сортировки
         /// Строка, по которой следует сортировать. Иначе сортировка идет по <see cref="Label"/>
         /// </summary>
         public string? SortText { get; } = sortText;
 
         /// <summary>
+        /// Фильтр сравнения
         /// Строка, по которой будет идти фильтрация, имеет вес выше <see cref="SortText"/>, чем <see cref="Label"/>
+        ///
+        /// Свойство Label как фильтр бесполезен и только мешает. На стороне клиента, в случает если Item содержит два
+        /// resolvable-компонента, то только один из них в фильтр проходит, т.е. только первый компонент (например окно
+        /// получает заголовок insert_text вместо ожидаемого First : BOOL)
         /// </summary>
         public string? FilterText { get; } = filterText;
     }
@@ -222,6 +247,7 @@ namespace LanguageServerProxy.Messages.Completion
     /// <summary>
     /// Содержит информацию для замены текста
     /// </summary>
+    /// <remarks>В V1 используется new SemVerUpdater("1.5.0", editText => editText.Replace('~', ' '))</remarks>
     [Obsolete("Следует использовать TextEditV2")]
     public readonly struct TextEdit(
         uint startPositionLine, 
@@ -258,6 +284,8 @@ namespace LanguageServerProxy.Messages.Completion
 
     /// <summary>
     /// Содержит информацию для замены текста
+    /// Range is a single edit span; InsertRange and ReplaceRange are the alternative pair for insert or
+    /// replace modes.
     /// </summary>
     /// <param name="NewText">Текст для вставки</param>
     /// <param name="Range">Диапазон вставки, если null - то вместо диапазона используется позиция курсора</param>
@@ -291,6 +319,7 @@ namespace LanguageServerProxy.Messages.Completion
     /// <summary>
     /// Перечень изображений, которые будут использованы в качестве подсказок автоподстановки.
     /// Порядок важен, так как значение уходит числом и транслируется в соответствую
+    /// Numeric values match the LSP CompletionItemKind codes, so they must not be renumbered.
     /// </summary>
     public enum CompletionItemKind
     {
@@ -353,6 +382,7 @@ namespace LanguageServerProxy.Messages.Completion
 
     /// <summary>
     /// В данный момент только Deprecated - устаревший вызов, с ним отображения будет с зачеркиванием
+    /// Value matches the LSP tag code; Deprecated items are usually shown struck through.
     /// </summary>
     public enum CompletionItemTag
     {
@@ -366,6 +396,7 @@ namespace LanguageServerProxy.Messages.Completion
 
     /// <summary>
     /// Формат вставки текста, на момент реализации поддерживается только PlainText
+    /// Values match LSP; Snippet means InsertText may contain placeholders like $1.
     /// </summary>
     public enum InsertTextFormat
     {
@@ -383,6 +414,7 @@ namespace LanguageServerProxy.Messages.Completion
 
     /// <summary>
     /// В данный момент поддерживается только AdjustIdentation, у которого корректируется отступ на первую линию
+    /// Values match LSP; AdjustIndentation re-indents multi-line inserts to the current line.
     /// </summary>
     public enum InsertTextMode
     {

@@ -4,7 +4,7 @@ namespace LanguageServerProxy.Messages.OnlineMode;
 /// UriPath, Range and Disambiguator together identify one variable; Disambiguator separates
 /// variables sharing a path and range.
 /// </summary>
-public readonly struct VariableIdentifier(string uriPath, Range? range, string disambiguator)
+public readonly partial struct VariableIdentifier(string uriPath, Range? range, string disambiguator)
 {
     /// <summary>
     /// Путь Uri до pou, в которой инициализирована переменная онлайн-режима. 
@@ -13,6 +13,8 @@ public readonly struct VariableIdentifier(string uriPath, Range? range, string d
     
     /// <summary>
     /// Объявление переменной.
+    /// Because this is a nullable struct, an absent range shows as HasValue false instead of a
+    /// default Range at 0:0.
     /// </summary>
     public Range? Range { get;} = range;
     

@@ -19,6 +19,7 @@ public sealed class ConnectToOnlineSession : Command<int>, ILanguageServerMessag
 
 	/// <summary>
 	/// This is a separate property, and setting it does not set OnSuccess.
+	/// OnConnectedToOnlineSession receives the session id that later requests must pass as SessionId.
 	/// </summary>
 	[Obsolete("см. OnSuccess")]
 	public Func<int, Task> OnConnectedToOnlineSession { get; init; }

@@ -8,6 +8,9 @@ namespace LanguageServerProxy.Messages.OnlineMode.Requests;
 
 public sealed class DisconnectFromOnlineSession : ILanguageServerMessage
 {
+	/// <summary>
+	/// SessionId must be the id returned when connecting.
+	/// </summary>
 	public int SessionId { get; init; }
 	public Func<Task> OnDisconnected { get; init; }
 }

@@ -11,6 +11,10 @@ namespace LanguageServerProxy.Messages.OnlineMode.Requests;
 
 public sealed class RequestChildrenVariables : Command<ImmutableArray<VariableItem>>, ILanguageServerMessage
 {
+	/// <summary>
+	/// OwnerVariableId names the variable whose children are requested; children come back as one
+	/// array.
+	/// </summary>
 	[Obsolete("см. " + nameof(OwnerVariableHash))]
 	public VariableIdentifier OwnerVariableId { get; init; }
 	public string OwnerVariableHash { get; init; }

@@ -18,6 +18,9 @@ public sealed class RequestOnlineVariableValues : Command<VariableItem>, ILangua
 
 	public int SessionId { get; init; }
 
+	/// <summary>
+	/// OnVariableValueReceived runs once per variable, not once for the whole batch.
+	/// </summary>
 	[Obsolete("см. " + nameof(OnSuccess))]
 	public Func<VariableItem, Task> OnVariableValueReceived { get; init; }
 }

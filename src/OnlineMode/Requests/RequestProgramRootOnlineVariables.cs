@@ -9,6 +9,9 @@ using LanguageServerProxy.Messages.OnlineMode;
 
 namespace LanguageServerProxy.Messages.OnlineMode.Requests;
 
+/// <summary>
+/// Returns the top level variables of one program within the session.
+/// </summary>
 public sealed class RequestProgramRootOnlineVariables : Command<ImmutableArray<VariableItem>>, ILanguageServerMessage
 {
 	public int SessionId { get; init; }
