@@ -23,8 +23,9 @@ public abstract class CommandEx<TResult>
     /// </summary>
     [Obsolete("см. " + nameof(OnFailureV2))]
     public Func<Exception, Task> OnFailure {
-        // Reading gives a delegate that ignores its exception and just runs OnFailureV2.
-        get => _ => OnFailureV2();
+        // Reading gives null while OnFailureV2 is unset, else a delegate that ignores its
+        // exception and just runs OnFailureV2.
+        get => OnFailureV2 is null ? null : _ => OnFailureV2();
         // Setting stores a wrapper in OnFailureV2 that passes the handler a new
         // InvalidOperationException each time it runs.
         init => OnFailureV2 = () => value(new InvalidOperationException());

@@ -23,8 +23,9 @@ public abstract class CommandEx
     /// </summary>
     [Obsolete("см. " + nameof(OnFailureV2))]
     public Func<Exception, Task> OnFailure {
-        // Reading returns a delegate that drops its exception argument and runs OnFailureV2.
-        get => _ => OnFailureV2();
+        // Reading returns null while OnFailureV2 is unset, else a delegate that drops its
+        // exception argument and runs OnFailureV2.
+        get => OnFailureV2 is null ? null : _ => OnFailureV2();
         // Setting stores a wrapper in OnFailureV2 that calls the handler with a new
         // InvalidOperationException on each failure.
         init => OnFailureV2 = () => value(new InvalidOperationException());

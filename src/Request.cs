@@ -1,6 +1,6 @@
 /*
- * Request base with a result callback; OnFailure only wraps OnFailureV2, and the handlers it sets
- * receive a new InvalidOperationException.
+ * Request base with a result callback; OnFailure only wraps OnFailureV2 (null while it is unset),
+ * and the handlers it sets receive a new InvalidOperationException.
  */
 using System;
 using System.Threading.Tasks;
@@ -13,7 +13,7 @@ public abstract class Request<TResult>
 
 	[Obsolete("см. " + nameof(OnFailureV2))]
 	public Func<Exception, Task> OnFailure {
-		get => _ => OnFailureV2();
+		get => OnFailureV2 is null ? null : _ => OnFailureV2();
 		init => OnFailureV2 = () => value(new InvalidOperationException());
 	}
 

@@ -24,9 +24,13 @@ public class CallbackTests
 	}
 
 	[Fact]
-	public async Task Reading_OnFailure_and_calling_it_runs_OnFailureV2()
+	public async Task Reading_OnFailure_gives_null_while_OnFailureV2_is_unset_and_else_runs_OnFailureV2()
 	{
 		var log = new Log();
+
+		Assert.Null(new LegacyCommand { OnSuccess = log.On("done") }.OnFailure);
+		Assert.Null(new LegacyQuery { OnSuccess = _ => Task.CompletedTask }.OnFailure);
+		Assert.Null(new DiagnosticsRequest { OnSuccess = _ => Task.CompletedTask }.OnFailure);
 
 		await new LegacyCommand { OnFailureV2 = log.On("command") }.OnFailure(new TimeoutException());
 		await new LegacyQuery { OnFailureV2 = log.On("query") }.OnFailure(new TimeoutException());
