@@ -22,8 +22,8 @@ public class BreakpointLocationsRequest : Command<BreakpointLocationsResponse>, 
 	/// </summary>
 	[Obsolete("см. " + nameof(BreakpointLocationsRequest) + "()")]
 	public BreakpointLocationsRequest(
-		Func<BreakpointLocationsResponse, System.Threading.Tasks.Task> onSuccess,
-		Func<System.Threading.Tasks.Task> onFailure)
+		Func<BreakpointLocationsResponse, Task> onSuccess,
+		Func<Task> onFailure)
 	{
 		// A constructor may assign the base class's init-only callbacks, so these assignments are
 		// allowed.
